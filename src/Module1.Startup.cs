@@ -1,0 +1,202 @@
+using b;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Nothing here runs inside a native DllMain, so no reason is recorded at start.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+
+    [FixedAddressValueType]
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+    [FixedAddressValueType]
+    internal static __enative_startup_state __native_startup_state;
+
+    /// <summary>
+    /// ev: the process stage ran. ey: start-up ran in the default domain. ez: the native stage ran.
+    /// fi: native start-up was done here and owes its teardown.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static bool ev;
+
+    [FixedAddressValueType]
+    internal static bool ey;
+
+    [FixedAddressValueType]
+    internal static bool ez;
+
+    [FixedAddressValueType]
+    internal static bool fi;
+
+    /// <summary>
+    /// Raised by Initialize, lowered by OnDomainUnload and CleanupAfterFailure.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static int fa;
+
+    /// <summary>
+    /// The process exit list, twin of the app-domain list: size in entries, encoded begin and end.
+    /// </summary>
+    [FixedAddressValueType]
+    internal static ulong gs;
+
+    [FixedAddressValueType]
+    internal static unsafe void** gt;
+
+    [FixedAddressValueType]
+    internal static unsafe void** gu;
+
+    internal static unsafe void zb(object value)
+    {
+        if (lockHandle == null)
+        {
+            lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+            return;
+        }
+
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(lockHandle));
+        handle.Target = value;
+    }
+
+    internal static unsafe object zc() => lockHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
+
+    internal static unsafe void zd()
+    {
+        if (lockHandle != null)
+        {
+            GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
+            lockHandle = null;
+        }
+    }
+
+    /// <summary>
+    /// The module has both per-process and native start-up work.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool xu() => true;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool xv() => true;
+
+    /// <summary>
+    /// This runtime has no call into another domain, so the callback runs in the current one.
+    /// </summary>
+    internal static unsafe void xy() => KeepAliveCallback(null);
+
+    internal static unsafe void ym(LanguageSupport* pinvokeHandle)
+    {
+        // A start after a shut-down begins clean.
+        ResetExitHandlersEnabled();
+        ResetExitCallbackStarted();
+        ResetInitializationFlag();
+        ResetFirstStageState();
+        ResetSecondStageState();
+        ResetThirdStageState();
+        ResetFourthStageState();
+        initializationFlag = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (initializationFlag)
+        {
+            ey = true;
+            firstStageState = Progress.State.Started;
+            string message = "The C++ module failed to load during native initialization.\n";
+            SetStringHandle((e*)pinvokeHandle, message);
+            if (!IsOutsideLoaderLock())
+            {
+                agl(message);
+            }
+
+            if (__native_startup_state == __enative_startup_state.__uninitialized)
+            {
+                __native_startup_state = __enative_startup_state.__initialized;
+                fi = true;
+            }
+
+            ez = true;
+            firstStageState = Progress.State.Finished;
+            secondStageState = Progress.State.Started;
+            SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during process initialization.\n");
+            _initatexit_m();
+            ev = true;
+            secondStageState = Progress.State.Finished;
+        }
+        else if (NeedsInitialization())
+        {
+            InitializeDefaultDomain(pinvokeHandle);
+        }
+
+        thirdStageState = Progress.State.Started;
+        SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during appdomain initialization.\n");
+        _initatexit_app_domain();
+        thirdStageState = Progress.State.Finished;
+        exitHandlersEnabled = 1;
+        fourthStageState = Progress.State.Started;
+        RegisterUnloadEvents(pinvokeHandle);
+        fourthStageState = Progress.State.Finished;
+    }
+
+    internal static unsafe void yp()
+    {
+        if (GetInitializedFlag())
+        {
+            DomainExitCallback(null);
+        }
+    }
+
+    /// <summary>
+    /// Nothing in this module adds exit entries, so freeing the list is all there is to do.
+    /// </summary>
+    internal static unsafe void _exit_callback()
+    {
+        if (gt != null)
+        {
+            Marshal.FreeHGlobal(new IntPtr(_decode_pointer(gt)));
+            gs = 0;
+            gt = null;
+            gu = null;
+            DecrementLockReference();
+        }
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        if (__onexitbegin_app_domain != null)
+        {
+            Marshal.FreeHGlobal(new IntPtr(_decode_pointer(__onexitbegin_app_domain)));
+            __exit_list_size_app_domain = 0;
+            __onexitbegin_app_domain = null;
+            __onexitend_app_domain = null;
+            DecrementLockReference();
+        }
+    }
+
+    /// <summary>
+    /// The start: runs when the runtime loads this assembly.
+    /// </summary>
+    [ModuleInitializer]
+    internal static unsafe void Start()
+    {
+        LanguageSupport languageSupport;
+        ConstructLanguageSupport(&languageSupport);
+        try
+        {
+            Initialize(&languageSupport);
+        }
+        finally
+        {
+            DestructLanguageSupport(&languageSupport);
+        }
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
