@@ -175,9 +175,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The start: runs when the runtime loads this assembly.
+    /// The start: runs on the first use of Module1 in each app domain.
     /// </summary>
-    [ModuleInitializer]
+    static Module1() => Start();
+
     internal static unsafe void Start()
     {
         LanguageSupport languageSupport;
@@ -190,13 +191,5 @@ internal partial class Module1
         {
             DestructLanguageSupport(&languageSupport);
         }
-    }
-}
-
-namespace System.Runtime.CompilerServices
-{
-    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
-    internal sealed class ModuleInitializerAttribute : Attribute
-    {
     }
 }

@@ -38,7 +38,7 @@ public unsafe class ModuleTests
 
     /// <summary>
     /// The one test that shuts the module down: each step starts from the state the one before
-    /// leaves, beginning with the start-up that ran when the assembly loaded.
+    /// leaves, beginning with the start-up that ran on the first use of Module1.
     /// </summary>
     [Fact]
     public void StartsOnLoadShutsDownReportsAFailedStartAndStartsAgain()
@@ -70,6 +70,38 @@ public unsafe class ModuleTests
 
         Module1.Start();
         AssertStarted();
+    }
+
+    /// <summary>
+    /// Another app domain starts the module on its first use there, through the branch for a
+    /// domain that is not the default one: no process stages, but its own app-domain exit list.
+    /// </summary>
+    [Fact]
+    public void StartsInAnotherAppDomainOnFirstUse()
+    {
+        AppDomain domain = AppDomain.CreateDomain("second", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(ModuleTests).Assembly.Location) });
+        try
+        {
+            domain.DoCallBack(ReadStartUp);
+            Assert.Equal(
+                new[] { Progress.State.Uninitialized, Progress.State.Uninitialized, Progress.State.Finished, Progress.State.Finished },
+                (Progress.State[])domain.GetData("stages"));
+            Assert.Equal(32uL, domain.GetData("app-domain list"));
+            Assert.Equal(true, domain.GetData("app-domain list allocated"));
+            Assert.Equal(1, domain.GetData("exit handlers enabled"));
+        }
+        finally
+        {
+            AppDomain.Unload(domain);
+        }
+    }
+
+    private static void ReadStartUp()
+    {
+        AppDomain.CurrentDomain.SetData("stages", new[] { Module1.firstStageState, Module1.secondStageState, Module1.thirdStageState, Module1.fourthStageState });
+        AppDomain.CurrentDomain.SetData("app-domain list", Module1.__exit_list_size_app_domain);
+        AppDomain.CurrentDomain.SetData("app-domain list allocated", Module1.__onexitbegin_app_domain != null);
+        AppDomain.CurrentDomain.SetData("exit handlers enabled", Module1.exitHandlersEnabled);
     }
 
     [Fact]
