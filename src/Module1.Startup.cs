@@ -84,7 +84,8 @@ internal partial class Module1
     internal static bool xv() => true;
 
     /// <summary>
-    /// This runtime has no call into another domain, so the callback runs in the current one.
+    /// No public call reaches the default domain from another one, so the callback runs in the
+    /// current one.
     /// </summary>
     internal static unsafe void xy() => KeepAliveCallback(null);
 
