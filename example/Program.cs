@@ -18,7 +18,7 @@ internal static unsafe class Program
     private static void Main()
     {
         Console.WriteLine($"start-up: exit handlers enabled {Module1.exitHandlersEnabled}, stages {Module1.firstStageState} {Module1.secondStageState} {Module1.thirdStageState} {Module1.fourthStageState}");
-        Console.WriteLine($"exit lists: process {Module1.gs} entries, app domain {Module1.__exit_list_size_app_domain} entries; lock references {Module1.lockReferenceCount}");
+        Console.WriteLine($"exit lists: process {Module1.__exit_list_size_m} entries, app domain {Module1.__exit_list_size_app_domain} entries; lock references {Module1.lockReferenceCount}");
 
         fixed (char* filter = "*.zip;;*.txt;")
         {
@@ -56,6 +56,6 @@ internal static unsafe class Program
 
         // Added after the module's own handler, so it runs after it.
         AppDomain.CurrentDomain.ProcessExit += (source, arguments) =>
-            Console.WriteLine($"on exit: process list freed {Module1.gt == null}, app domain list freed {Module1.__onexitbegin_app_domain == null}, lock released {!Module1.IsLockInitialized()}");
+            Console.WriteLine($"on exit: process list freed {Module1.__onexitbegin_m == null}, app domain list freed {Module1.__onexitbegin_app_domain == null}, lock released {!Module1.IsLockInitialized()}");
     }
 }

@@ -18,38 +18,39 @@ internal partial class Module1
     internal static __enative_startup_state __native_startup_state;
 
     /// <summary>
-    /// ev: the process stage ran. ey: start-up ran in the default domain. ez: the native stage ran.
-    /// fi: native start-up was done here and owes its teardown.
+    /// Which start-up work ran: the process stage, start-up in the default domain, the native
+    /// stage, and native start-up done here that owes its teardown.
     /// </summary>
     [FixedAddressValueType]
-    internal static bool ev;
+    internal static bool perProcessInitialized;
 
     [FixedAddressValueType]
-    internal static bool ey;
+    internal static bool defaultDomainInitialized;
 
     [FixedAddressValueType]
-    internal static bool ez;
+    internal static bool nativeInitialized;
 
     [FixedAddressValueType]
-    internal static bool fi;
+    internal static bool nativeInitializedHere;
 
     /// <summary>
-    /// Raised by Initialize, lowered by OnDomainUnload and CleanupAfterFailure.
+    /// Starts not yet shut down: raised by Initialize, lowered by OnDomainUnload and
+    /// CleanupAfterFailure.
     /// </summary>
     [FixedAddressValueType]
-    internal static int fa;
+    internal static int startCount;
 
     /// <summary>
     /// The process exit list, twin of the app-domain list: size in entries, encoded begin and end.
     /// </summary>
     [FixedAddressValueType]
-    internal static ulong gs;
+    internal static ulong __exit_list_size_m;
 
     [FixedAddressValueType]
-    internal static unsafe void** gt;
+    internal static unsafe void** __onexitbegin_m;
 
     [FixedAddressValueType]
-    internal static unsafe void** gu;
+    internal static unsafe void** __onexitend_m;
 
     internal static unsafe void zb(object value)
     {
@@ -102,7 +103,7 @@ internal partial class Module1
         initializationFlag = AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (initializationFlag)
         {
-            ey = true;
+            defaultDomainInitialized = true;
             firstStageState = Progress.State.Started;
             string message = "The C++ module failed to load during native initialization.\n";
             SetStringHandle((e*)pinvokeHandle, message);
@@ -114,15 +115,15 @@ internal partial class Module1
             if (__native_startup_state == __enative_startup_state.__uninitialized)
             {
                 __native_startup_state = __enative_startup_state.__initialized;
-                fi = true;
+                nativeInitializedHere = true;
             }
 
-            ez = true;
+            nativeInitialized = true;
             firstStageState = Progress.State.Finished;
             secondStageState = Progress.State.Started;
             SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during process initialization.\n");
             _initatexit_m();
-            ev = true;
+            perProcessInitialized = true;
             secondStageState = Progress.State.Finished;
         }
         else if (NeedsInitialization())
@@ -153,12 +154,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void _exit_callback()
     {
-        if (gt != null)
+        if (__onexitbegin_m != null)
         {
-            Marshal.FreeHGlobal(new IntPtr(_decode_pointer(gt)));
-            gs = 0;
-            gt = null;
-            gu = null;
+            Marshal.FreeHGlobal(new IntPtr(_decode_pointer(__onexitbegin_m)));
+            __exit_list_size_m = 0;
+            __onexitbegin_m = null;
+            __onexitend_m = null;
             DecrementLockReference();
         }
     }

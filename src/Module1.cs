@@ -976,11 +976,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        // Initialization is needed in two cases. The first is when xu() holds and ev is false. The
-        // second is when xv() holds, ez is false and the native startup state is still
-        // uninitialized. Both ev and ez are cleared in DomainExitCallback, so after a domain exit
-        // this can return true again.
-        if ((xu() && !ev) || (xv() && !ez && __native_startup_state == __enative_startup_state.__uninitialized))
+        // Initialization is needed in two cases. The first is when xu() holds and
+        // perProcessInitialized is false. The second is when xv() holds, nativeInitialized is false
+        // and the native startup state is still uninitialized. Both perProcessInitialized and
+        // nativeInitialized are cleared in DomainExitCallback, so after a domain exit this can
+        // return true again.
+        if ((xu() && !perProcessInitialized) || (xv() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             return true;
         }
@@ -989,7 +990,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool GetInitializedFlag() => ey;
+    internal static bool GetInitializedFlag() => defaultDomainInitialized;
 
     internal static void ResetExitHandlersEnabled() => exitHandlersEnabled = 0;
 
@@ -1026,22 +1027,23 @@ internal partial class Module1
 
     internal unsafe static int DomainExitCallback(void* cookie)
     {
-        // The domain exit callback runs first. After that, ev is cleared and the native teardown
-        // may follow.
+        // The domain exit callback runs first. After that, perProcessInitialized is cleared and the
+        // native teardown may follow.
         _exit_callback();
-        ev = false;
-        // _cexit runs only when fi is set. Resetting the startup state to uninitialized afterwards
-        // lets NeedsInitialization report true again if the module is started a second time.
-        if (fi)
+        perProcessInitialized = false;
+        // _cexit runs only when nativeInitializedHere is set. Resetting the startup state to
+        // uninitialized afterwards lets NeedsInitialization report true again if the module is
+        // started a second time.
+        if (nativeInitializedHere)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            fi = false;
+            nativeInitializedHere = false;
         }
 
-        // ez is cleared last, after any native teardown. NeedsInitialization reads it together
-        // with __native_startup_state.
-        ez = false;
+        // nativeInitialized is cleared last, after any native teardown. NeedsInitialization reads it
+        // together with __native_startup_state.
+        nativeInitialized = false;
         // The return value is always 0.
         return 0;
     }
@@ -1059,7 +1061,7 @@ internal partial class Module1
             // The counter is decremented and tested in one atomic step before the app exit
             // callback runs. Only the caller that takes it from 1 to 0 goes on to call yp.
             // Concurrent unloads therefore cannot both take that branch.
-            bool flag = Interlocked.Decrement(ref fa) == 0;
+            bool flag = Interlocked.Decrement(ref startCount) == 0;
             _app_exit_callback();
             if (flag)
             {
@@ -1078,7 +1080,7 @@ internal partial class Module1
         {
             // This mirrors the increment done in Initialize. The counter drops by one, and yp runs
             // only when this was the last outstanding increment.
-            bool flag = Interlocked.Decrement(ref fa) == 0;
+            bool flag = Interlocked.Decrement(ref startCount) == 0;
             CallAppExitCallback();
             if (flag)
             {
@@ -1123,7 +1125,7 @@ internal partial class Module1
                 // abort then cannot land between the increment and setting the flag. The catch
                 // blocks below depend on that: they undo the increment only when the flag shows it
                 // happened.
-                Interlocked.Increment(ref fa);
+                Interlocked.Increment(ref startCount);
                 flag = true;
             }
 
@@ -1343,10 +1345,10 @@ internal partial class Module1
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             // The buffer address is stored in encoded form, so anything reading it must decode it
             // first. Begin and end are set to the same encoded pointer, which marks an empty list.
-            gt = ((void**)_encode_pointer(intPtr.ToPointer()));
-            gu = gt;
+            __onexitbegin_m = ((void**)_encode_pointer(intPtr.ToPointer()));
+            __onexitend_m = __onexitbegin_m;
             // This is the capacity counted in entries, not in bytes.
-            gs = 32uL;
+            __exit_list_size_m = 32uL;
             // 1 is returned only when the list was created. Callers see 0 when the lock could not
             // be initialized.
             result = 1;

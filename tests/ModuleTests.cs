@@ -15,23 +15,23 @@ public unsafe class ModuleTests
         Assert.Equal(
             new[] { Progress.State.Finished, Progress.State.Finished, Progress.State.Finished, Progress.State.Finished },
             new[] { Module1.firstStageState, Module1.secondStageState, Module1.thirdStageState, Module1.fourthStageState });
-        Assert.Equal(32uL, Module1.gs);
-        Assert.True(Module1.gt != null && Module1.gt == Module1.gu);
+        Assert.Equal(32uL, Module1.__exit_list_size_m);
+        Assert.True(Module1.__onexitbegin_m != null && Module1.__onexitbegin_m == Module1.__onexitend_m);
         Assert.Equal(32uL, Module1.__exit_list_size_app_domain);
         Assert.True(Module1.__onexitbegin_app_domain != null && Module1.__onexitbegin_app_domain == Module1.__onexitend_app_domain);
         Assert.Equal(2, Module1.lockReferenceCount);
         Assert.True(Module1.IsLockInitialized());
-        Assert.Equal(1, Module1.fa);
+        Assert.Equal(1, Module1.startCount);
         Assert.False(Module1.NeedsInitialization());
     }
 
     private static void AssertShutDown()
     {
-        Assert.True(Module1.gt == null && Module1.gu == null && Module1.gs == 0);
+        Assert.True(Module1.__onexitbegin_m == null && Module1.__onexitend_m == null && Module1.__exit_list_size_m == 0);
         Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__exit_list_size_app_domain == 0);
         Assert.False(Module1.IsLockInitialized());
         Assert.Equal(0, Module1.lockReferenceCount);
-        Assert.Equal(0, Module1.fa);
+        Assert.Equal(0, Module1.startCount);
         Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
         Assert.True(Module1.NeedsInitialization());
     }
@@ -49,7 +49,7 @@ public unsafe class ModuleTests
         AssertShutDown();
         Assert.False(Module1.TryEnterLock());
         Module1.OnDomainUnload(null, EventArgs.Empty);
-        Assert.Equal(0, Module1.fa);
+        Assert.Equal(0, Module1.startCount);
 
         // A stage that refuses (here: inside the loader lock) is reported with its message and
         // cause, and the count it raised is undone.
