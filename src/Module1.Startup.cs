@@ -52,7 +52,7 @@ internal partial class Module1
     [FixedAddressValueType]
     internal static unsafe void** __onexitend_m;
 
-    internal static unsafe void zb(object value)
+    internal static unsafe void StoreLockObject(object value)
     {
         if (lockHandle == null)
         {
@@ -64,9 +64,9 @@ internal partial class Module1
         handle.Target = value;
     }
 
-    internal static unsafe object zc() => lockHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
+    internal static unsafe object GetLockObject() => lockHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
 
-    internal static unsafe void zd()
+    internal static unsafe void FreeLockHandle()
     {
         if (lockHandle != null)
         {
@@ -79,18 +79,18 @@ internal partial class Module1
     /// The module has both per-process and native start-up work.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool xu() => true;
+    internal static bool HasPerProcess() => true;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool xv() => true;
+    internal static bool HasNative() => true;
 
     /// <summary>
     /// No public call reaches the default domain from another one, so the callback runs in the
     /// current one.
     /// </summary>
-    internal static unsafe void xy() => KeepAliveCallback(null);
+    internal static unsafe void RunDefaultDomainCallback() => KeepAliveCallback(null);
 
-    internal static unsafe void ym(LanguageSupport* pinvokeHandle)
+    internal static unsafe void RunStartupStages(LanguageSupport* pinvokeHandle)
     {
         // A start after a shut-down begins clean.
         ResetExitHandlersEnabled();
@@ -109,7 +109,7 @@ internal partial class Module1
             SetStringHandle((e*)pinvokeHandle, message);
             if (!IsOutsideLoaderLock())
             {
-                agl(message);
+                ThrowModuleLoadException(message);
             }
 
             if (__native_startup_state == __enative_startup_state.__uninitialized)
@@ -141,7 +141,7 @@ internal partial class Module1
         fourthStageState = Progress.State.Finished;
     }
 
-    internal static unsafe void yp()
+    internal static unsafe void UninitializeDefaultDomain()
     {
         if (GetInitializedFlag())
         {

@@ -80,22 +80,22 @@ internal partial class Module1
     public static extern void Sleep(uint p0);
 
     [SuppressUnmanagedCodeSecurity]
-    public static void agl(string p0, Exception p1) => throw new System.IO.FileLoadException(p0, p1);
+    public static void ThrowModuleLoadException(string message, Exception innerException) => throw new System.IO.FileLoadException(message, innerException);
 
     [SuppressUnmanagedCodeSecurity]
-    public static void agl(string p0) => throw new System.IO.FileLoadException(p0);
+    public static void ThrowModuleLoadException(string message) => throw new System.IO.FileLoadException(message);
 
     [DllImport("CloudStoragePicker.Native", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
     public static extern void agm();
 
     [SuppressUnmanagedCodeSecurity]
-    public static void agn(Exception p0, Exception p1) => throw new System.IO.FileLoadException(null, new AggregateException(Array.FindAll(new[] { p0, p1 }, cause => cause != null)));
+    public static void ThrowNestedModuleLoadException(Exception innerException, Exception cleanupException) => throw new System.IO.FileLoadException(null, new AggregateException(Array.FindAll(new[] { innerException, cleanupException }, cause => cause != null)));
 
     [SuppressUnmanagedCodeSecurity]
-    public static void ago(EventHandler p0)
+    public static void RegisterUnloadHandler(EventHandler handler)
     {
-        AppDomain.CurrentDomain.DomainUnload += p0;
-        AppDomain.CurrentDomain.ProcessExit += p0;
+        AppDomain.CurrentDomain.DomainUnload += handler;
+        AppDomain.CurrentDomain.ProcessExit += handler;
     }
 
     [DllImport("CloudStoragePicker.Native", CallingConvention = CallingConvention.Cdecl, SetLastError = true), MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
@@ -976,12 +976,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        // Initialization is needed in two cases. The first is when xu() holds and
-        // perProcessInitialized is false. The second is when xv() holds, nativeInitialized is false
-        // and the native startup state is still uninitialized. Both perProcessInitialized and
-        // nativeInitialized are cleared in DomainExitCallback, so after a domain exit this can
+        // Initialization is needed in two cases. The first is when HasPerProcess() holds and
+        // perProcessInitialized is false. The second is when HasNative() holds, nativeInitialized
+        // is false and the native startup state is still uninitialized. Both perProcessInitialized
+        // and nativeInitialized are cleared in DomainExitCallback, so after a domain exit this can
         // return true again.
-        if ((xu() && !perProcessInitialized) || (xv() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
+        if ((HasPerProcess() && !perProcessInitialized) || (HasNative() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             return true;
         }
@@ -1008,10 +1008,10 @@ internal partial class Module1
 
     internal unsafe static void InitializeDefaultDomain(LanguageSupport* pinvokeHandle)
     {
-        // The stage-specific message is stored before the work starts. A failure inside xy() is
-        // then reported with this text.
+        // The stage-specific message is stored before the work starts. A failure inside
+        // RunDefaultDomainCallback() is then reported with this text.
         SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        xy();
+        RunDefaultDomainCallback();
     }
 
     [DebuggerStepThrough]
@@ -1020,7 +1020,7 @@ internal partial class Module1
         // The message is set before subscribing, so a failure during registration reports this
         // stage. OnDomainUnload is the handler being registered.
         SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during registration for the unload events.\n");
-        ago(new EventHandler(OnDomainUnload));
+        RegisterUnloadHandler(new EventHandler(OnDomainUnload));
     }
 
     internal static void CallAppExitCallback() => _app_exit_callback();
@@ -1041,8 +1041,8 @@ internal partial class Module1
             nativeInitializedHere = false;
         }
 
-        // nativeInitialized is cleared last, after any native teardown. NeedsInitialization reads it
-        // together with __native_startup_state.
+        // nativeInitialized is cleared last, after any native teardown. NeedsInitialization reads
+        // it together with __native_startup_state.
         nativeInitialized = false;
         // The return value is always 0.
         return 0;
@@ -1058,14 +1058,14 @@ internal partial class Module1
         // 0.
         if (exitHandlersEnabled != 0 && Interlocked.Exchange(ref exitCallbackStarted, 1) == 0)
         {
-            // The counter is decremented and tested in one atomic step before the app exit
-            // callback runs. Only the caller that takes it from 1 to 0 goes on to call yp.
-            // Concurrent unloads therefore cannot both take that branch.
+            // The counter is decremented and tested in one atomic step before the app exit callback
+            // runs. Only the caller that takes it from 1 to 0 goes on to call
+            // UninitializeDefaultDomain. Concurrent unloads therefore cannot both take that branch.
             bool flag = Interlocked.Decrement(ref startCount) == 0;
             _app_exit_callback();
             if (flag)
             {
-                yp();
+                UninitializeDefaultDomain();
             }
         }
     }
@@ -1075,29 +1075,30 @@ internal partial class Module1
     internal unsafe static void CleanupAfterFailure(LanguageSupport* pinvokeHandle, Exception innerException)
     {
         // Failures during cleanup are not allowed to escape. Both the original exception and the
-        // cleanup exception are handed to agn, so the first cause is not lost.
+        // cleanup exception are handed to ThrowNestedModuleLoadException, so the first cause is not
+        // lost.
         try
         {
-            // This mirrors the increment done in Initialize. The counter drops by one, and yp runs
-            // only when this was the last outstanding increment.
+            // This mirrors the increment done in Initialize. The counter drops by one, and
+            // UninitializeDefaultDomain runs only when this was the last outstanding increment.
             bool flag = Interlocked.Decrement(ref startCount) == 0;
             CallAppExitCallback();
             if (flag)
             {
-                yp();
+                UninitializeDefaultDomain();
             }
         }
         catch (Exception innerCtorException)
         {
             // The first argument is the failure that started cleanup, and it may be null. The
             // second is the exception thrown while cleaning up.
-            agn(innerException, innerCtorException);
+            ThrowNestedModuleLoadException(innerException, innerCtorException);
         }
         catch
         {
             // The cleanup threw a non-Exception object, so only the original failure can be passed
             // on.
-            agn(innerException, null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
@@ -1113,7 +1114,7 @@ internal partial class Module1
         try
         {
             // The message is stored before any work starts. If a later step fails, the catch
-            // blocks read this text back and pass it to agl.
+            // blocks read this text back and pass it to ThrowModuleLoadException.
             SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
@@ -1132,12 +1133,13 @@ internal partial class Module1
             // Everything from here on runs with the counter already raised. Any exception it
             // throws goes to the catch blocks, which call CleanupAfterFailure and then report the
             // message set above.
-            ym(pinvokeHandle);
+            RunStartupStages(pinvokeHandle);
         }
         catch (Exception ex)
         {
             // The message is read only after cleanup. CleanupAfterFailure does not change the
-            // stored string, so agl still sees the load-failure text set at the top.
+            // stored string, so ThrowModuleLoadException still sees the load-failure text set at
+            // the top.
             if (flag)
             {
                 CleanupAfterFailure(pinvokeHandle, ex);
@@ -1145,7 +1147,7 @@ internal partial class Module1
 
             // The exception is passed along with the stored message so the report carries both the
             // stage text and the cause.
-            agl(GetStringHandle((e*)pinvokeHandle), ex);
+            ThrowModuleLoadException(GetStringHandle((e*)pinvokeHandle), ex);
         }
         catch
         {
@@ -1154,7 +1156,7 @@ internal partial class Module1
                 CleanupAfterFailure(pinvokeHandle, null);
             }
 
-            agl(GetStringHandle((e*)pinvokeHandle), null);
+            ThrowModuleLoadException(GetStringHandle((e*)pinvokeHandle), null);
         }
     }
 
@@ -1223,14 +1225,14 @@ internal partial class Module1
     internal unsafe static void SetLockObject(object value)
     {
         // This follows the same order as AddLockReference: clear lockHandle, then hand the object
-        // to zb.
+        // to StoreLockObject.
         lockHandle = null;
-        zb(value);
+        StoreLockObject(value);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     [DebuggerStepThrough]
-    internal static bool IsLockInitialized() => !(zc() == null);
+    internal static bool IsLockInitialized() => !(GetLockObject() == null);
 
     [DebuggerStepThrough]
     internal unsafe static void AddLockReference()
@@ -1240,15 +1242,15 @@ internal partial class Module1
         if (!IsLockInitialized())
         {
             object o = new object();
-            // lockHandle is cleared before zb stores the new object, so the old pointer is never
-            // used together with the new one.
+            // lockHandle is cleared before StoreLockObject stores the new object, so the old
+            // pointer is never used together with the new one.
             lockHandle = null;
-            zb(o);
+            StoreLockObject(o);
             lockReferenceCount = 0;
         }
 
         // Each call adds one reference. ReleaseLockReference or DecrementLockReference must be
-        // called once per reference, because zd runs when the count returns to 0.
+        // called once per reference, because FreeLockHandle runs when the count returns to 0.
         lockReferenceCount++;
     }
 
@@ -1256,26 +1258,26 @@ internal partial class Module1
     internal static void ReleaseLockReference()
     {
         // This decrement does not check for zero. It must be balanced by an earlier
-        // AddLockReference or InitializeLock. zd runs exactly when the count reaches 0.
+        // AddLockReference or InitializeLock. FreeLockHandle runs exactly when the count reaches 0.
         lockReferenceCount--;
         if (lockReferenceCount == 0)
         {
-            zd();
+            FreeLockHandle();
         }
     }
 
     /// <summary>
-    /// No initialization check is made here. zc() must already return the lock object, so call this
-    /// only after InitializeLock or AddLockReference.
+    /// No initialization check is made here. GetLockObject() must already return the lock object,
+    /// so call this only after InitializeLock or AddLockReference.
     /// </summary>
     [DebuggerStepThrough]
-    internal static void EnterLock() => Monitor.Enter(zc());
+    internal static void EnterLock() => Monitor.Enter(GetLockObject());
 
     /// <summary>
     /// This must pair with an EnterLock on the same thread, as Monitor.Exit requires.
     /// </summary>
     [DebuggerStepThrough]
-    internal static void ExitLock() => Monitor.Exit(zc());
+    internal static void ExitLock() => Monitor.Exit(GetLockObject());
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1286,7 +1288,7 @@ internal partial class Module1
         // TryExitLock or ExitLock is needed afterwards.
         if (IsLockInitialized())
         {
-            Monitor.Enter(zc());
+            Monitor.Enter(GetLockObject());
             result = true;
         }
 
@@ -1302,7 +1304,7 @@ internal partial class Module1
         // nothing to exit.
         if (IsLockInitialized())
         {
-            Monitor.Exit(zc());
+            Monitor.Exit(GetLockObject());
             result = true;
         }
 
@@ -1322,12 +1324,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void DecrementLockReference()
     {
-        // This does the same as ReleaseLockReference: one decrement, and zd when the count reaches
-        // 0.
+        // This does the same as ReleaseLockReference: one decrement, and FreeLockHandle when the
+        // count reaches 0.
         lockReferenceCount--;
         if (lockReferenceCount == 0)
         {
-            zd();
+            FreeLockHandle();
         }
     }
 

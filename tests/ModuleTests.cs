@@ -134,7 +134,7 @@ public unsafe class ModuleTests
         Assert.Equal(3, Module1.lockReferenceCount);
         bool otherThreadEntered = true;
         Assert.True(Module1.TryEnterLock());
-        Thread other = new Thread(() => otherThreadEntered = Monitor.TryEnter(Module1.zc()));
+        Thread other = new Thread(() => otherThreadEntered = Monitor.TryEnter(Module1.GetLockObject()));
         other.Start();
         other.Join();
         Assert.True(Module1.TryExitLock());
