@@ -1,5 +1,5 @@
-using b;
 using CloudStoragePicker;
+using CloudStoragePicker.Slots;
 using System;
 using System.Runtime.InteropServices;
 
@@ -48,7 +48,7 @@ internal static unsafe class Program
             Console.WriteLine($"GetWindowHandle(no window 0x{noWindow.ToInt64():x}): 0x{Module1.GetWindowHandle(null, (HWND__*)noWindow).ToInt64():x}");
         }
 
-        l slot;
+        PickerSlot slot;
         Picker picker = new Picker();
         Module1.AllocPickerHandle(&slot, picker);
         Console.WriteLine($"Picker slot: the same Picker read back {ReferenceEquals(Module1.GetPicker(&slot), picker)}");

@@ -1,4 +1,4 @@
-using b;
+using CloudStoragePicker.Slots;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -90,7 +90,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RunDefaultDomainCallback() => KeepAliveCallback(null);
 
-    internal static unsafe void RunStartupStages(LanguageSupport* pinvokeHandle)
+    internal static unsafe void RunStartupStages(LanguageSupport* languageSupport)
     {
         // A start after a shut-down begins clean.
         ResetExitHandlersEnabled();
@@ -106,7 +106,7 @@ internal partial class Module1
             defaultDomainInitialized = true;
             firstStageState = Progress.State.Started;
             string message = "The C++ module failed to load during native initialization.\n";
-            SetStringHandle((e*)pinvokeHandle, message);
+            SetStringHandle((StringSlot*)languageSupport, message);
             if (!IsOutsideLoaderLock())
             {
                 ThrowModuleLoadException(message);
@@ -121,23 +121,23 @@ internal partial class Module1
             nativeInitialized = true;
             firstStageState = Progress.State.Finished;
             secondStageState = Progress.State.Started;
-            SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during process initialization.\n");
+            SetStringHandle((StringSlot*)languageSupport, "The C++ module failed to load during process initialization.\n");
             _initatexit_m();
             perProcessInitialized = true;
             secondStageState = Progress.State.Finished;
         }
         else if (NeedsInitialization())
         {
-            InitializeDefaultDomain(pinvokeHandle);
+            InitializeDefaultDomain(languageSupport);
         }
 
         thirdStageState = Progress.State.Started;
-        SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during appdomain initialization.\n");
+        SetStringHandle((StringSlot*)languageSupport, "The C++ module failed to load during appdomain initialization.\n");
         _initatexit_app_domain();
         thirdStageState = Progress.State.Finished;
         exitHandlersEnabled = 1;
         fourthStageState = Progress.State.Started;
-        RegisterUnloadEvents(pinvokeHandle);
+        RegisterUnloadEvents(languageSupport);
         fourthStageState = Progress.State.Finished;
     }
 

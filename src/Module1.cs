@@ -1,5 +1,5 @@
-using b;
 using CloudStoragePicker;
+using CloudStoragePicker.Slots;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -1006,20 +1006,20 @@ internal partial class Module1
 
     internal static void ResetSecondStageState() => secondStageState = Progress.State.Uninitialized;
 
-    internal unsafe static void InitializeDefaultDomain(LanguageSupport* pinvokeHandle)
+    internal unsafe static void InitializeDefaultDomain(LanguageSupport* languageSupport)
     {
         // The stage-specific message is stored before the work starts. A failure inside
         // RunDefaultDomainCallback() is then reported with this text.
-        SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetStringHandle((StringSlot*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         RunDefaultDomainCallback();
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void RegisterUnloadEvents(LanguageSupport* pinvokeHandle)
+    internal unsafe static void RegisterUnloadEvents(LanguageSupport* languageSupport)
     {
         // The message is set before subscribing, so a failure during registration reports this
         // stage. OnDomainUnload is the handler being registered.
-        SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load during registration for the unload events.\n");
+        SetStringHandle((StringSlot*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(new EventHandler(OnDomainUnload));
     }
 
@@ -1072,7 +1072,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal unsafe static void CleanupAfterFailure(LanguageSupport* pinvokeHandle, Exception innerException)
+    internal unsafe static void CleanupAfterFailure(LanguageSupport* languageSupport, Exception innerException)
     {
         // Failures during cleanup are not allowed to escape. Both the original exception and the
         // cleanup exception are handed to ThrowNestedModuleLoadException, so the first cause is not
@@ -1104,7 +1104,7 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void Initialize(LanguageSupport* pinvokeHandle)
+    internal unsafe static void Initialize(LanguageSupport* languageSupport)
     {
         // This stays false until the counter increment has run. A failure before that point
         // reports the error without calling CleanupAfterFailure, so the counter is never
@@ -1115,7 +1115,7 @@ internal partial class Module1
         {
             // The message is stored before any work starts. If a later step fails, the catch
             // blocks read this text back and pass it to ThrowModuleLoadException.
-            SetStringHandle((e*)pinvokeHandle, "The C++ module failed to load.\n");
+            SetStringHandle((StringSlot*)languageSupport, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -1133,7 +1133,7 @@ internal partial class Module1
             // Everything from here on runs with the counter already raised. Any exception it
             // throws goes to the catch blocks, which call CleanupAfterFailure and then report the
             // message set above.
-            RunStartupStages(pinvokeHandle);
+            RunStartupStages(languageSupport);
         }
         catch (Exception ex)
         {
@@ -1142,71 +1142,71 @@ internal partial class Module1
             // the top.
             if (flag)
             {
-                CleanupAfterFailure(pinvokeHandle, ex);
+                CleanupAfterFailure(languageSupport, ex);
             }
 
             // The exception is passed along with the stored message so the report carries both the
             // stage text and the cause.
-            ThrowModuleLoadException(GetStringHandle((e*)pinvokeHandle), ex);
+            ThrowModuleLoadException(GetStringHandle((StringSlot*)languageSupport), ex);
         }
         catch
         {
             if (flag)
             {
-                CleanupAfterFailure(pinvokeHandle, null);
+                CleanupAfterFailure(languageSupport, null);
             }
 
-            ThrowModuleLoadException(GetStringHandle((e*)pinvokeHandle), null);
+            ThrowModuleLoadException(GetStringHandle((StringSlot*)languageSupport), null);
         }
     }
 
-    internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* pinvokeHandle)
+    internal unsafe static LanguageSupport* ConstructLanguageSupport(LanguageSupport* languageSupport)
     {
         // The handle slot is allocated before the object is handed back. Every SetStringHandle
         // call made during initialization depends on it.
-        AllocStringHandle((e*)pinvokeHandle);
-        return pinvokeHandle;
+        AllocStringHandle((StringSlot*)languageSupport);
+        return languageSupport;
     }
 
-    internal unsafe static void DestructLanguageSupport(LanguageSupport* pinvokeHandle)
+    internal unsafe static void DestructLanguageSupport(LanguageSupport* languageSupport)
     {
         // This is the matching release for ConstructLanguageSupport. After it runs, the slot is
         // zero.
-        FreeStringHandle((e*)pinvokeHandle);
+        FreeStringHandle((StringSlot*)languageSupport);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static e* AllocStringHandle(e* pinvokeHandle)
+    internal unsafe static StringSlot* AllocStringHandle(StringSlot* slot)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeStringHandle(e* pinvokeHandle)
+    internal unsafe static void FreeStringHandle(StringSlot* slot)
     {
         // The stored integer is turned back into the GCHandle and freed. The slot is then zeroed,
         // so the value no longer refers to the released handle.
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static e* SetStringHandle(e* pinvokeHandle, string message)
+    internal unsafe static StringSlot* SetStringHandle(StringSlot* slot, string message)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         // Only the target of the existing handle changes. The slot keeps the same handle value, so
         // nothing has to be reallocated per message.
         handle.Target = message;
-        return pinvokeHandle;
+        return slot;
     }
 
     /// <summary>
     /// The target is cast to string. A null target gives null, and a target of any other type
     /// throws InvalidCastException.
     /// </summary>
-    internal unsafe static string GetStringHandle(e* pinvokeHandle) => (string)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static string GetStringHandle(StringSlot* slot) => (string)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
     [DebuggerStepThrough]
     internal unsafe static ValueType GetLockHandle()
@@ -1395,33 +1395,33 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeCallbackHandle(m* pinvokeHandle)
+    internal unsafe static void FreeCallbackHandle(CallbackSlot* slot)
     {
         // The handle is freed and the slot zeroed, in the same way as the other Free*Handle
         // helpers.
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     /// <summary>
     /// The target is cast to CloudCallback. Null passes through, and any other type throws
     /// InvalidCastException.
     /// </summary>
-    internal unsafe static CloudCallback GetCallback(m* pinvokeHandle) => (CloudCallback)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static CloudCallback GetCallback(CallbackSlot* slot) => (CloudCallback)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static l* AllocPickerHandle(l* pinvokeHandle, Picker value)
+    internal unsafe static PickerSlot* AllocPickerHandle(PickerSlot* slot, Picker value)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreePickerHandle(l* pinvokeHandle)
+    internal unsafe static void FreePickerHandle(PickerSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     internal unsafe static string[] SplitFilter(char* filter)
@@ -1450,52 +1450,52 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeDownloadListHandle(ca* pinvokeHandle)
+    internal unsafe static void FreeDownloadListHandle(DownloadListSlot* slot)
     {
         // The handle is released and the slot zeroed. After this, the slot no longer refers to the
         // list.
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeUploadListHandle(cb* pinvokeHandle)
+    internal unsafe static void FreeUploadListHandle(UploadListSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeSharedListHandle(cc* pinvokeHandle)
+    internal unsafe static void FreeSharedListHandle(SharedListSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeRenameListHandle(cd* pinvokeHandle)
+    internal unsafe static void FreeRenameListHandle(RenameListSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeMoveCopyListHandle(ce* pinvokeHandle)
+    internal unsafe static void FreeMoveCopyListHandle(MoveCopyListSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static m* AllocCallbackHandle(m* pinvokeHandle)
+    internal unsafe static CallbackSlot* AllocCallbackHandle(CallbackSlot* slot)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
+        return slot;
     }
 
     /// <summary>
@@ -1503,182 +1503,182 @@ internal partial class Module1
     /// two slots must be freed on its own, and freeing one leaves the other valid.
     /// </summary>
     [SpecialName]
-    internal unsafe static m* AllocCallbackHandle(m* pinvokeHandle, m* pinvokeHandle2)
+    internal unsafe static CallbackSlot* AllocCallbackHandle(CallbackSlot* slot, CallbackSlot* source)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(((GCHandle)new IntPtr(*(long*)pinvokeHandle2)).Target)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(((GCHandle)new IntPtr(*(long*)source)).Target)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static m* SetCallbackHandle(m* pinvokeHandle, CloudCallback value)
+    internal unsafe static CallbackSlot* SetCallbackHandle(CallbackSlot* slot, CloudCallback value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static CloudCallback ReadCallback(m* pinvokeHandle) => (CloudCallback)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static CloudCallback ReadCallback(CallbackSlot* slot) => (CloudCallback)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
     [DebuggerStepThrough]
-    internal unsafe static l* AllocPickerHandle(l* pinvokeHandle)
+    internal unsafe static PickerSlot* AllocPickerHandle(PickerSlot* slot)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static l* SetPickerHandle(l* pinvokeHandle, Picker value)
+    internal unsafe static PickerSlot* SetPickerHandle(PickerSlot* slot, Picker value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static l* SetPickerHandle(l* pinvokeHandle, l* pinvokeHandle2)
+    internal unsafe static PickerSlot* SetPickerHandle(PickerSlot* slot, PickerSlot* source)
     {
         // The target is copied from the source slot into this slot's existing handle. No new
         // handle is allocated, and both slots then refer to the same Picker.
-        Picker picker = (Picker)((GCHandle)new IntPtr(*(long*)pinvokeHandle2)).Target;
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        Picker picker = (Picker)((GCHandle)new IntPtr(*(long*)source)).Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = picker;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static Picker GetPicker(l* pinvokeHandle) => (Picker)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static Picker GetPicker(PickerSlot* slot) => (Picker)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static Picker ReadPicker(l* pinvokeHandle) => (Picker)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static Picker ReadPicker(PickerSlot* slot) => (Picker)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static e* AllocStringHandle(e* pinvokeHandle, string text)
+    internal unsafe static StringSlot* AllocStringHandle(StringSlot* slot, string text)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(text)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(text)).ToInt64();
+        return slot;
     }
 
-    internal unsafe static string ReadStringHandle(e* pinvokeHandle) => (string)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static string ReadStringHandle(StringSlot* slot) => (string)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static ca* AllocDownloadListHandle(ca* pinvokeHandle, DownloadList value)
+    internal unsafe static DownloadListSlot* AllocDownloadListHandle(DownloadListSlot* slot, DownloadList value)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static ca* SetDownloadListHandle(ca* pinvokeHandle, DownloadList value)
+    internal unsafe static DownloadListSlot* SetDownloadListHandle(DownloadListSlot* slot, DownloadList value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static DownloadList GetDownloadList(ca* pinvokeHandle) => (DownloadList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static DownloadList GetDownloadList(DownloadListSlot* slot) => (DownloadList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static DownloadList ReadDownloadList(ca* pinvokeHandle) => (DownloadList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static DownloadList ReadDownloadList(DownloadListSlot* slot) => (DownloadList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static cb* AllocUploadListHandle(cb* pinvokeHandle, UploadList value)
+    internal unsafe static UploadListSlot* AllocUploadListHandle(UploadListSlot* slot, UploadList value)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
+        return slot;
     }
 
-    internal unsafe static UploadList GetUploadList(cb* pinvokeHandle) => (UploadList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static UploadList GetUploadList(UploadListSlot* slot) => (UploadList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static UploadList ReadUploadList(cb* pinvokeHandle) => (UploadList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static UploadList ReadUploadList(UploadListSlot* slot) => (UploadList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static cc* AllocSharedListHandle(cc* pinvokeHandle, SharedList value)
+    internal unsafe static SharedListSlot* AllocSharedListHandle(SharedListSlot* slot, SharedList value)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static cc* SetSharedListHandle(cc* pinvokeHandle, SharedList value)
+    internal unsafe static SharedListSlot* SetSharedListHandle(SharedListSlot* slot, SharedList value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static SharedList GetSharedList(cc* pinvokeHandle) => (SharedList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static SharedList GetSharedList(SharedListSlot* slot) => (SharedList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static SharedList ReadSharedList(cc* pinvokeHandle) => (SharedList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static SharedList ReadSharedList(SharedListSlot* slot) => (SharedList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static cd* AllocRenameListHandle(cd* pinvokeHandle, RenameList value)
+    internal unsafe static RenameListSlot* AllocRenameListHandle(RenameListSlot* slot, RenameList value)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static cd* SetRenameListHandle(cd* pinvokeHandle, RenameList value)
+    internal unsafe static RenameListSlot* SetRenameListHandle(RenameListSlot* slot, RenameList value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static RenameList GetRenameList(cd* pinvokeHandle) => (RenameList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static RenameList GetRenameList(RenameListSlot* slot) => (RenameList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static RenameList ReadRenameList(cd* pinvokeHandle) => (RenameList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static RenameList ReadRenameList(RenameListSlot* slot) => (RenameList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static ce* AllocMoveCopyListHandle(ce* pinvokeHandle, MoveCopyList value)
+    internal unsafe static MoveCopyListSlot* AllocMoveCopyListHandle(MoveCopyListSlot* slot, MoveCopyList value)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64();
+        return slot;
     }
 
-    internal unsafe static MoveCopyList GetMoveCopyList(ce* pinvokeHandle) => (MoveCopyList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static MoveCopyList GetMoveCopyList(MoveCopyListSlot* slot) => (MoveCopyList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
-    internal unsafe static MoveCopyList ReadMoveCopyList(ce* pinvokeHandle) => (MoveCopyList)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static MoveCopyList ReadMoveCopyList(MoveCopyListSlot* slot) => (MoveCopyList)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
     [DebuggerStepThrough]
-    internal unsafe static dd* AllocCultureHandle(dd* pinvokeHandle)
+    internal unsafe static CultureSlot* AllocCultureHandle(CultureSlot* slot)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeCultureHandle(dd* pinvokeHandle)
+    internal unsafe static void FreeCultureHandle(CultureSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static dd* SetCultureHandle(dd* pinvokeHandle, CultureInfo value)
+    internal unsafe static CultureSlot* SetCultureHandle(CultureSlot* slot, CultureInfo value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static CultureInfo GetCulture(dd* pinvokeHandle) => (CultureInfo)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static CultureInfo GetCulture(CultureSlot* slot) => (CultureInfo)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
     [DebuggerStepThrough]
-    internal unsafe static de* AllocSyncContextHandle(de* pinvokeHandle)
+    internal unsafe static SyncContextSlot* AllocSyncContextHandle(SyncContextSlot* slot)
     {
-        *(long*)pinvokeHandle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
-        return pinvokeHandle;
+        *(long*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
+        return slot;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeSyncContextHandle(de* pinvokeHandle)
+    internal unsafe static void FreeSyncContextHandle(SyncContextSlot* slot)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Free();
-        *(long*)pinvokeHandle = 0L;
+        *(long*)slot = 0L;
     }
 
     [DebuggerStepThrough]
-    internal unsafe static de* SetSyncContextHandle(de* pinvokeHandle, SynchronizationContext value)
+    internal unsafe static SyncContextSlot* SetSyncContextHandle(SyncContextSlot* slot, SynchronizationContext value)
     {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)pinvokeHandle);
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)slot);
         handle.Target = value;
-        return pinvokeHandle;
+        return slot;
     }
 
-    internal unsafe static SynchronizationContext GetSyncContext(de* pinvokeHandle) => (SynchronizationContext)((GCHandle)new IntPtr(*(long*)pinvokeHandle)).Target;
+    internal unsafe static SynchronizationContext GetSyncContext(SyncContextSlot* slot) => (SynchronizationContext)((GCHandle)new IntPtr(*(long*)slot)).Target;
 
     internal unsafe static string GetItemPath(char* id, bool* folder_content)
     {

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The module's start-up helper: its one field is the `e` slot that holds the failure message.
+/// The module's start-up helper: its one field is the StringSlot that holds the failure message.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct LanguageSupport
@@ -73,58 +73,58 @@ namespace CloudStoragePicker
     }
 }
 
-namespace b
+namespace CloudStoragePicker.Slots
 {
     /// <summary>
     /// Handle slots: each holds one GCHandle as a 64-bit value.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct e
+    internal struct StringSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct l
+    internal struct PickerSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct m
+    internal struct CallbackSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ca
+    internal struct DownloadListSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cb
+    internal struct UploadListSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cc
+    internal struct SharedListSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cd
+    internal struct RenameListSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ce
+    internal struct MoveCopyListSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct dd
+    internal struct CultureSlot
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct de
+    internal struct SyncContextSlot
     {
     }
 }

@@ -1,5 +1,5 @@
-using b;
 using CloudStoragePicker;
+using CloudStoragePicker.Slots;
 using System;
 using System.Runtime.InteropServices;
 using Xunit;
@@ -65,7 +65,7 @@ public unsafe class HelperTests
     public void KeepsAPickerInAHandleSlot()
     {
         Picker picker = new Picker();
-        l slot, copy;
+        PickerSlot slot, copy;
         Module1.AllocPickerHandle(&slot, picker);
         Module1.AllocPickerHandle(&copy);
         Module1.SetPickerHandle(&copy, &slot);
