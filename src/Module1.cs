@@ -916,7 +916,7 @@ internal partial class Module1
     /// counts as a reason.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasNativeDllMainReason() => !(__native_dllmain_reason == uint.MaxValue);
+    internal static bool HasNativeDllMainReason() => __native_dllmain_reason != uint.MaxValue;
 
     /// <summary>
     /// A value of 1 means process attach.
@@ -935,7 +935,7 @@ internal partial class Module1
     /// uint.MaxValue means no vcclrit reason is recorded.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasVcclritReason() => !(__native_vcclrit_reason == uint.MaxValue);
+    internal static bool HasVcclritReason() => __native_vcclrit_reason != uint.MaxValue;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsOutsideLoaderLock()
@@ -949,14 +949,14 @@ internal partial class Module1
 
         // A recorded vcclrit reason is treated as outside the loader lock, whatever the DllMain
         // reason holds.
-        if (!(__native_vcclrit_reason == uint.MaxValue))
+        if (__native_vcclrit_reason != uint.MaxValue)
         {
             return true;
         }
 
         // DllMain reason 1 is process attach and 0 is process detach. The loader lock is held only
         // for those two. Any other recorded reason counts as outside.
-        if (!(__native_dllmain_reason == 1) && !(__native_dllmain_reason == 0))
+        if (__native_dllmain_reason != 1 && __native_dllmain_reason != 0)
         {
             return true;
         }
@@ -1061,9 +1061,9 @@ internal partial class Module1
             // The counter is decremented and tested in one atomic step before the app exit callback
             // runs. Only the caller that takes it from 1 to 0 goes on to call
             // UninitializeDefaultDomain. Concurrent unloads therefore cannot both take that branch.
-            bool flag = Interlocked.Decrement(ref startCount) == 0;
+            bool lastStart = Interlocked.Decrement(ref startCount) == 0;
             _app_exit_callback();
-            if (flag)
+            if (lastStart)
             {
                 UninitializeDefaultDomain();
             }
@@ -1081,18 +1081,18 @@ internal partial class Module1
         {
             // This mirrors the increment done in Initialize. The counter drops by one, and
             // UninitializeDefaultDomain runs only when this was the last outstanding increment.
-            bool flag = Interlocked.Decrement(ref startCount) == 0;
+            bool lastStart = Interlocked.Decrement(ref startCount) == 0;
             CallAppExitCallback();
-            if (flag)
+            if (lastStart)
             {
                 UninitializeDefaultDomain();
             }
         }
-        catch (Exception innerCtorException)
+        catch (Exception cleanupException)
         {
             // The first argument is the failure that started cleanup, and it may be null. The
             // second is the exception thrown while cleaning up.
-            ThrowNestedModuleLoadException(innerException, innerCtorException);
+            ThrowNestedModuleLoadException(innerException, cleanupException);
         }
         catch
         {
@@ -1109,7 +1109,7 @@ internal partial class Module1
         // This stays false until the counter increment has run. A failure before that point
         // reports the error without calling CleanupAfterFailure, so the counter is never
         // decremented for an increment that never happened.
-        bool flag = false;
+        bool incremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -1123,11 +1123,11 @@ internal partial class Module1
             finally
             {
                 // The increment sits in an empty try with its work in the finally block. A thread
-                // abort then cannot land between the increment and setting the flag. The catch
-                // blocks below depend on that: they undo the increment only when the flag shows it
-                // happened.
+                // abort then cannot land between the increment and setting incremented. The catch
+                // blocks below depend on that: they undo the increment only when incremented shows
+                // it happened.
                 Interlocked.Increment(ref startCount);
-                flag = true;
+                incremented = true;
             }
 
             // Everything from here on runs with the counter already raised. Any exception it
@@ -1140,7 +1140,7 @@ internal partial class Module1
             // The message is read only after cleanup. CleanupAfterFailure does not change the
             // stored string, so ThrowModuleLoadException still sees the load-failure text set at
             // the top.
-            if (flag)
+            if (incremented)
             {
                 CleanupAfterFailure(languageSupport, ex);
             }
@@ -1151,7 +1151,7 @@ internal partial class Module1
         }
         catch
         {
-            if (flag)
+            if (incremented)
             {
                 CleanupAfterFailure(languageSupport, null);
             }
@@ -1215,7 +1215,7 @@ internal partial class Module1
         // handle boxed as a ValueType.
         if (lockHandle != null)
         {
-            return (ValueType)GCHandle.FromIntPtr(new IntPtr(lockHandle));
+            return GCHandle.FromIntPtr(new IntPtr(lockHandle));
         }
 
         return null;
@@ -1232,7 +1232,7 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     [DebuggerStepThrough]
-    internal static bool IsLockInitialized() => !(GetLockObject() == null);
+    internal static bool IsLockInitialized() => GetLockObject() != null;
 
     [DebuggerStepThrough]
     internal unsafe static void AddLockReference()
@@ -1241,11 +1241,11 @@ internal partial class Module1
         // that the increment below leaves exactly 1 reference.
         if (!IsLockInitialized())
         {
-            object o = new object();
+            object lockObject = new object();
             // lockHandle is cleared before StoreLockObject stores the new object, so the old
             // pointer is never used together with the new one.
             lockHandle = null;
-            StoreLockObject(o);
+            StoreLockObject(lockObject);
             lockReferenceCount = 0;
         }
 
@@ -1336,18 +1336,17 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
         // The lock is set up or referenced first. The exit-list buffer is allocated only when the
         // lock turns out to be initialized. Otherwise nothing is allocated and 0 is returned.
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
             // The buffer is 256 bytes, which holds 32 function-pointer entries of 8 bytes each (32
             // × 8 = 256). This is why the size field is set to 32 and not to 256.
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            IntPtr buffer = Marshal.AllocHGlobal(256);
             // The buffer address is stored in encoded form, so anything reading it must decode it
             // first. Begin and end are set to the same encoded pointer, which marks an empty list.
-            __onexitbegin_m = ((void**)_encode_pointer(intPtr.ToPointer()));
+            __onexitbegin_m = (void**)_encode_pointer(buffer.ToPointer());
             __onexitend_m = __onexitbegin_m;
             // This is the capacity counted in entries, not in bytes.
             __exit_list_size_m = 32uL;
@@ -1362,13 +1361,12 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
         // This follows the same pattern as _initatexit_m but fills the app-domain exit list: 256
         // bytes for 32 entries of 8 bytes, with begin equal to end for an empty list.
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = ((void**)_encode_pointer(intPtr.ToPointer()));
+            IntPtr buffer = Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (void**)_encode_pointer(buffer.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -1682,33 +1680,33 @@ internal partial class Module1
 
     internal unsafe static string GetItemPath(char* id, bool* folder_content)
     {
-        string text;
-        bool flag;
+        string path;
+        bool isFolderContent;
         // A null id gives a null path and folder_content false.
         if (null == id)
         {
-            text = null;
-            flag = false;
+            path = null;
+            isFolderContent = false;
         }
         else
         {
-            text = new string(id);
+            path = new string(id);
             // An id ending in "\*.*" means the folder's contents. The suffix is 4 characters long,
             // so "C:\Docs\*.*" becomes "C:\Docs" with folder_content set to true. EndsWith(string)
             // with no comparison argument uses the current culture.
-            flag = text.EndsWith("\\*.*");
-            if (flag)
+            isFolderContent = path.EndsWith("\\*.*");
+            if (isFolderContent)
             {
-                text = text.Remove(text.Length - 4);
+                path = path.Remove(path.Length - 4);
             }
         }
 
         // folder_content is optional. When it is null, the flag is computed and then not reported.
         if (folder_content != null)
         {
-            *folder_content = flag;
+            *folder_content = isFolderContent;
         }
 
-        return text;
+        return path;
     }
 }
